@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
@@ -582,6 +583,358 @@ namespace Daltevia
                     {
                         Jaws.RemoveAt(j);
                         j--;
+                    }
+                }
+            }
+        }
+
+        void Jaws_Draw()
+        {
+            for (int j = 0; j < Jaws.Count; j++)
+            {
+                // Each half is drawn bottom-centred in its box on the 648 ground line, the right
+                // half mirrored. Frame picks the picture while the jaws open; once they close,
+                // Frame has run on to 3, so the last picture is used, as Jaws_Move does.
+                int frame = Jaws[j].Stage == 0 ? Jaws[j].Frame : 2;
+
+                spriteBatch.Draw(image_head_eye[frame], new Vector2((Jaws[j].Boundry_Left.Min.X + Jaws[j].Boundry_Left.Max.X) / 2, 648), null, Color.White, 0, new Vector2(image_head_eye[frame].Width / 2, image_head_eye[frame].Height), 1f, SpriteEffects.None, 0);
+                spriteBatch.Draw(image_head_eye[frame], new Vector2((Jaws[j].Boundry_Right.Min.X + Jaws[j].Boundry_Right.Max.X) / 2, 648), null, Color.White, 0, new Vector2(image_head_eye[frame].Width / 2, image_head_eye[frame].Height), 1f, SpriteEffects.FlipHorizontally, 0);
+            }
+        }
+
+        void Splat_Move()
+        {
+            for (int s = 0; s < Splat.Count; s++)
+            {
+                Splat[s].Delay++;
+
+                // Each frame in Frames shows for Speed ticks. The last one stays for Final_Frame
+                // ticks while it fades out, and then the splat is removed.
+                if (Splat[s].Frame < Splat[s].Frames.Count - 1)
+                {
+                    if (Splat[s].Delay >= Splat[s].Speed)
+                    {
+                        Splat[s].Delay = 0;
+                        Splat[s].Frame++;
+                    }
+                }
+                else if (Splat[s].Delay >= Splat[s].Final_Frame)
+                {
+                    Splat.RemoveAt(s);
+                    s--;
+                }
+            }
+        }
+
+        void Splat_Draw_Back()
+        {
+            Splat_Draw(true);
+        }
+
+        void Splat_Draw_Front()
+        {
+            Splat_Draw(false);
+        }
+
+        /// <summary>
+        /// Draws the splats of one layer: Back ones under every character, the others over them.
+        /// Splats are centred on Position, and the last frame fades out over Final_Frame ticks.
+        /// </summary>
+        void Splat_Draw(bool back)
+        {
+            for (int s = 0; s < Splat.Count; s++)
+            {
+                if (Splat[s].Back == back)
+                {
+                    float fade = 1;
+
+                    if (Splat[s].Frame == Splat[s].Frames.Count - 1)
+                        fade = MathHelper.Lerp(1, 0, Splat[s].Delay / Splat[s].Final_Frame);
+
+                    Texture2D image = image_blood[Splat[s].Frames[Splat[s].Frame]];
+                    spriteBatch.Draw(image, Splat[s].Position, null, Color.White * fade, 0, new Vector2(image.Width / 2, image.Height / 2), 1f, Splat[s].Facing, 0);
+                }
+            }
+        }
+
+        void Splat_Choose_Random()
+        {
+            // A blow sprays one of the five three-frame splats 12 to 26 from the middle of her
+            // body, and leaves one of the drops 36 to 48 behind her, as her own hits do on a
+            // demon. The spray faces the way the blow travels, away from where she now faces.
+            int first = 12 + 3 * MyMath.GetRandomInteger(0, 4);
+
+            if (Girl.Facing == SpriteEffects.None)
+                Splat.Add(new splat(new List<int> { first, first + 1, first + 2 }, new Vector2(Girl.Position.X, Girl.Position.Y - 80), 20, 20, false, SpriteEffects.FlipHorizontally));
+            else
+                Splat.Add(new splat(new List<int> { first, first + 1, first + 2 }, new Vector2(Girl.Position.X, Girl.Position.Y - 80), 20, 20, false, SpriteEffects.None));
+
+            Splat.Add(new splat(new List<int> { MyMath.GetRandomInteger(36, 48) }, new Vector2(Girl.Position.X, Girl.Position.Y - 20), 20, 120, true, Girl.Facing));
+        }
+
+        void Blue_Fire_Move()
+        {
+            for (int b = 0; b < Blue_Fire.Count; b++)
+            {
+                // A flame grows to full size over 10 ticks, dies down over the next 20 and is
+                // removed, so the trail under the boss burns out behind her.
+                if (Blue_Fire[b].Up)
+                {
+                    Blue_Fire[b].Scale += 0.1f;
+                    if (Blue_Fire[b].Scale >= 1)
+                    {
+                        Blue_Fire[b].Scale = 1;
+                        Blue_Fire[b].Up = false;
+                    }
+                }
+                else
+                    Blue_Fire[b].Scale -= 0.05f;
+
+                if (Blue_Fire[b].Scale <= 0)
+                {
+                    Blue_Fire.RemoveAt(b);
+                    b--;
+                }
+                else
+                {
+                    // The box stands on the 648 ground line and grows with the flame.
+                    Blue_Fire[b].Boundry.Min = new Vector3(Blue_Fire[b].X - image_boss1[0].Width / 2 * Blue_Fire[b].Scale, 648 - image_boss1[0].Height * Blue_Fire[b].Scale, 0);
+                    Blue_Fire[b].Boundry.Max = new Vector3(Blue_Fire[b].X + image_boss1[0].Width / 2 * Blue_Fire[b].Scale, 648, 0);
+
+                    if (Girl.Life > 0 && Girl.Hit_Counter == 0 && Blue_Fire[b].Boundry.Intersects(Girl.Boundry_Body))
+                    {
+                        Girl.Life -= Damage_Slut_Blue;
+
+                        if (Girl.Life <= 0)
+                            Girl_Die(true);
+                        else
+                        {
+                            if (Blue_Fire[b].X < Girl.Position.X)
+                                Girl_Hit(direction.From_Left);
+                            else
+                                Girl_Hit(direction.From_Right);
+
+                            Splat_Choose_Random();
+                        }
+                    }
+                }
+            }
+        }
+
+        void Blue_Fire_Draw()
+        {
+            for (int b = 0; b < Blue_Fire.Count; b++)
+            {
+                spriteBatch.Draw(image_boss1[MyMath.GetRandomInteger(0, 4)], new Vector2(Blue_Fire[b].X, 648), null, Color.White, 0, new Vector2(image_boss1[0].Width / 2, image_boss1[0].Height), Blue_Fire[b].Scale, SpriteEffects.None, 0);
+            }
+        }
+
+        /// <summary>
+        /// The picture of a pit's current frame, or null once its frames have run out. Bubble,
+        /// Snake and Star come from the Teacher's pictures, Hand from the Cop's, and Spike is the
+        /// Skull's fire blast.
+        /// </summary>
+        Texture2D Pit_Image(pit pit)
+        {
+            if (pit.Type == pit_type.Bubble)
+                return pit.Frame < 16 ? image_boss2[pit.Frame] : null;
+            if (pit.Type == pit_type.Snake)
+                return pit.Frame < 8 ? image_boss2[21 + pit.Frame] : null;
+            if (pit.Type == pit_type.Star)
+                return pit.Frame < 7 ? image_boss2[74 + pit.Frame] : null;
+            if (pit.Type == pit_type.Hand)
+                return pit.Frame < 5 ? image_boss3[3 + pit.Frame] : null;
+
+            return pit.Frame < 8 ? image_skull[49 + pit.Frame] : null;
+        }
+
+        void Pit_Move()
+        {
+            for (int p = 0; p < Pit.Count; p++)
+            {
+                Pit[p].Delay++;
+
+                // A pit steps one frame every 5 ticks, like the spikes.
+                if (Pit[p].Delay >= 5)
+                {
+                    Pit[p].Delay = 0;
+                    Pit[p].Frame++;
+                }
+
+                Texture2D image = Pit_Image(Pit[p]);
+
+                if (image == null)
+                {
+                    // A bubble or star pit ends by letting its bullet go, which then does the
+                    // damage: the bubble rises from the ground and the star falls from above.
+                    if (Pit[p].Type == pit_type.Bubble)
+                        Bullet.Add(new bullet(Pit[p].X, bullet_type.Bubble));
+                    if (Pit[p].Type == pit_type.Star)
+                        Bullet.Add(new bullet(Pit[p].X, bullet_type.Star));
+
+                    Pit.RemoveAt(p);
+                    p--;
+                }
+                else if (Pit[p].Type == pit_type.Snake || Pit[p].Type == pit_type.Hand || Pit[p].Type == pit_type.Spike)
+                {
+                    // Snakes, hands and spikes rise from the 648 ground line and hurt while they
+                    // overlap her.
+                    Pit[p].Boundry.Min = new Vector3(Pit[p].X - image.Width / 2, 648 - image.Height, 0);
+                    Pit[p].Boundry.Max = new Vector3(Pit[p].X + image.Width / 2, 648, 0);
+
+                    if (Girl.Life > 0 && Girl.Hit_Counter == 0 && Pit[p].Boundry.Intersects(Girl.Boundry_Body))
+                    {
+                        if (Pit[p].Type == pit_type.Snake)
+                            Girl.Life -= Damage_Teacher_Snake;
+                        if (Pit[p].Type == pit_type.Hand)
+                            Girl.Life -= Damage_Cop_Hand;
+                        if (Pit[p].Type == pit_type.Spike)
+                            Girl.Life -= Damage_Skull_Pillar;
+
+                        if (Girl.Life <= 0)
+                            Girl_Die(true);
+                        else
+                        {
+                            if (Pit[p].X < Girl.Position.X)
+                                Girl_Hit(direction.From_Left);
+                            else
+                                Girl_Hit(direction.From_Right);
+
+                            Splat_Choose_Random();
+                        }
+                    }
+                }
+            }
+        }
+
+        void Pit_Draw()
+        {
+            for (int p = 0; p < Pit.Count; p++)
+            {
+                Texture2D image = Pit_Image(Pit[p]);
+
+                // The star gathers up where its bullet will appear, at y 200. Every other pit
+                // stands on the ground line.
+                if (Pit[p].Type == pit_type.Star)
+                    spriteBatch.Draw(image, new Vector2(Pit[p].X, 200), null, Color.White, 0, new Vector2(image.Width / 2, image.Height / 2), 1f, SpriteEffects.None, 0);
+                else
+                    spriteBatch.Draw(image, new Vector2(Pit[p].X, 648), null, Color.White, 0, new Vector2(image.Width / 2, image.Height), 1f, SpriteEffects.None, 0);
+            }
+        }
+
+        void Mist_Move()
+        {
+            for (int m = 0; m < Mist.Count; m++)
+            {
+                // While the Cop is up, the mist creeps in 1 px a tick until it sits on the top and
+                // bottom edges of the screen. Once she is gone it draws back out at 2 px a tick
+                // and is removed past the farthest point it started from.
+                if (Boss.Active && Boss.Type == boss_type.Cop && Boss.Action != action.Dying)
+                {
+                    if (Mist[m].Top && Mist[m].Position.Y < 0)
+                        Mist[m].Position.Y += 1;
+                    if (!Mist[m].Top && Mist[m].Position.Y > 720)
+                        Mist[m].Position.Y -= 1;
+                }
+                else
+                {
+                    if (Mist[m].Top)
+                        Mist[m].Position.Y -= 2;
+                    else
+                        Mist[m].Position.Y += 2;
+
+                    if (Mist[m].Position.Y < -90 - 50 || Mist[m].Position.Y > 810 + 50)
+                    {
+                        Mist.RemoveAt(m);
+                        m--;
+                    }
+                }
+            }
+        }
+
+        void Mist_Draw()
+        {
+            for (int m = 0; m < Mist.Count; m++)
+            {
+                // Life is each puff's own random opacity, so the mist looks uneven.
+                spriteBatch.Draw(image_boss3[Mist[m].Num], Mist[m].Position, null, Color.White * Mist[m].Life, 0, new Vector2(image_boss3[Mist[m].Num].Width / 2, image_boss3[Mist[m].Num].Height / 2), 1f, SpriteEffects.None, 0);
+            }
+        }
+
+        void Blood_Move()
+        {
+            for (int b = 0; b < Blood.Count; b++)
+            {
+                Blood[b].Position += Blood[b].Direction;
+
+                if (Blood[b].Radial)
+                {
+                    // A radial drop flies straight out and fades away over its Life.
+                    Blood[b].Life--;
+
+                    if (Blood[b].Life <= 0)
+                    {
+                        Blood.RemoveAt(b);
+                        b--;
+                    }
+                }
+                else
+                {
+                    // A directional drop falls with gravity, as the thrown heads do, and points
+                    // along its path. It is removed once it has dropped below the screen.
+                    Blood[b].Direction += new Vector2(0, 0.5f);
+                    Blood[b].Rotation = MathHelper.ToDegrees(MyMath.GetAngle(Blood[b].Direction));
+
+                    if (Blood[b].Position.Y + Blood[b].Offset.Y > 720 + image_drop.Height)
+                    {
+                        Blood.RemoveAt(b);
+                        b--;
+                    }
+                }
+            }
+        }
+
+        void Blood_Draw()
+        {
+            for (int b = 0; b < Blood.Count; b++)
+            {
+                // Radial drops are the round drop, fading with Life. Directional drops are the
+                // long drop, turned to their path at full strength.
+                if (Blood[b].Radial)
+                    spriteBatch.Draw(image_drop2, Blood[b].Position + Blood[b].Offset, null, Color.White * (Blood[b].Life / Blood[b].Life_Max), 0, new Vector2(image_drop2.Width / 2, image_drop2.Height / 2), Blood[b].Scale, SpriteEffects.None, 0);
+                else
+                    spriteBatch.Draw(image_drop, Blood[b].Position + Blood[b].Offset, null, Color.White, MathHelper.ToRadians(Blood[b].Rotation), new Vector2(image_drop.Width / 2, image_drop.Height / 2), Blood[b].Scale, SpriteEffects.None, 0);
+            }
+        }
+
+        void Blood_Stream_Move()
+        {
+            for (int s = 0; s < Blood_Stream.Count; s++)
+            {
+                // A stream spurts one drop every 2 ticks from its target, within 10 degrees of its
+                // Angle. The spurts weaken from 10 to 2 px a tick as the stream runs dry, and the
+                // stream is removed with its last drop.
+                Blood_Stream[s].Delay--;
+
+                if (Blood_Stream[s].Delay <= 0)
+                {
+                    Blood_Stream[s].Delay = 2;
+
+                    Vector2 position = Girl.Position;
+                    if (Blood_Stream[s].Blood_Target == blood_target.Enemy)
+                        position = Enemy.Position;
+                    if (Blood_Stream[s].Blood_Target == blood_target.Boss)
+                        position = Boss.Position;
+
+                    float angle = Blood_Stream[s].Angle + MyMath.Lerp(-10, 10);
+                    float speed = MathHelper.Lerp(2, 10, Blood_Stream[s].Drops / (float)Blood_Stream[s].Drop_Max);
+                    Blood.Add(new blood(position, Blood_Stream[s].Offset, MyMath.GetVector(MathHelper.ToRadians(angle)) * speed, angle));
+
+                    Blood_Stream[s].Drops--;
+                    if (Blood_Stream[s].Drops <= 0)
+                    {
+                        Blood_Stream.RemoveAt(s);
+                        s--;
                     }
                 }
             }

@@ -271,6 +271,15 @@ namespace Daltevia {
 			}
 		}
 
+		void Highscores_Init() {
+			for(int i = 0; i < Highscore.Score.Length; i++) {
+				// A slot that no save has filled shows the empty-slot name that Create_Set uses.
+				if(Highscore.Score[i].Name == null) Highscore.Score[i].Name = "........";
+				Highscore.Display[i] = Highscore.Score[i].Score1.ToString();
+				Highscore.Scale[i] = 0.75f;
+			}
+		}
+
 		void Highscores_Draw() {
 			spriteBatch.DrawString(Font, "NAME", new Vector2(540, 213), new Color(128, 0, 0), 0, new Vector2(Font.MeasureString("NAME").X, Font.MeasureString("0").Y / 2), 0.6f, SpriteEffects.None, 0);
 			spriteBatch.DrawString(Font, "SCORE", new Vector2(640, 213), new Color(128, 0, 0), 0, new Vector2(Font.MeasureString("SCORE").X / 2, Font.MeasureString("0").Y / 2), 0.6f, SpriteEffects.None, 0);

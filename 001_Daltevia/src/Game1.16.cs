@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Storage;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.GamerServices;
 using System.Xml.Serialization;
 
@@ -14,40 +13,10 @@ namespace Daltevia
 {
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-        private int Score1 = 0;
-        private int Score2 = 0;
-
-        private bool DataLoaded = false;
-        private StorageDevice Storage_Device;
-        private StorageContainer Storage_Container;
-        private IAsyncResult Selector_Result;
-        private IAsyncResult Container_Result;
-        private bool StorageDeviceSelected;
-
-        private int SaveGameRequested;
-
-        private SoundBank MySoundBank;
-        
-        private bool I_Bought_The_Game = false;
-
-        private int Primary_Pad;
-        private int Menu_Selection;
-
-        private Cue VO;
-
-        private state State;
-        private error Error;
-        private highscore Highscore;
-
-        private SaveGameData savegamedata;
-
         public class SaveGameData
         {
             public score[] Scores = new score[10];
         }
-        private string File_Name;
-        private bool Press_Start = false;
-        private bool Uses_Data = false;
 
         #region Error
 
@@ -67,7 +36,7 @@ namespace Daltevia
                 {
                     try
                     {
-                        Error.Result = Guide.BeginShowMessageBox(Error.Player, Error.Title, Error.Text, Error.Buttons, 0, MessageBoxIcon.Alert, null, null);
+                        Error.Result = Guide.BeginShowMessageBox(Error.Player, Error.Title, Error.Text, Error.Buttons, 0, Error.Alert, null, null);
                         Error.Requested = false;
                     }
                     catch { }

@@ -659,9 +659,9 @@ namespace Daltevia
                         image_control_back = Content.Load<Texture2D>("back");
                         image_menu_pointer = Content.Load<Texture2D>("menu_pointer");
   
-                        image_sdg_bar = Content.Load<Texture2D>("sdg_bar");
-                        image_sdg_coin = Content.Load<Texture2D>("sdg_coin");
-                        image_sdg_logo = Content.Load<Texture2D>("sdg_logo");
+                        image_mirovia_bar = Content.Load<Texture2D>("sdg_bar");
+                        image_mirovia_coin = Content.Load<Texture2D>("sdg_coin");
+                        image_mirovia_logo = Content.Load<Texture2D>("sdg_logo");
 
 
                          // car jump in part
@@ -730,6 +730,12 @@ namespace Daltevia
                         for (int i = 0; i < image_pics.Length; i++)
                         {
                             image_pics[i] = Content.Load<Texture2D>("pics/p (" + (i + 1).ToString() + ")");
+                        }
+
+                        // The ending pictures, "end/end (1)" up to image_end.Length.
+                        for (int i = 0; i < image_end.Length; i++)
+                        {
+                            image_end[i] = Content.Load<Texture2D>("end/end (" + (i + 1).ToString() + ")");
                         }
 
                     }

@@ -229,7 +229,7 @@ namespace Daltevia
                         }
                         else if (Control.Buttons.X == ButtonState.Pressed)
                         {
-                            if (Girl.Weapon != weapon.Unarmed && X_Pressed == false)
+                            if (Girl.Weapon != weapon.None && X_Pressed == false)
                             {
                                 if (Girl.Action != action.Attacking)
                                 {

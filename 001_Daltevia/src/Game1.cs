@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
 
 #region mirovia Using Directives
@@ -185,6 +184,12 @@ namespace Daltevia {
         float Boss_White = 0.0f, Boss_White_Max = 180f;
         
         float Continue_Counter = 0.0f, Continue_Counter_Max = 180f;
+        
+        Texture2D[] image_end = new Texture2D[6];
+        
+        int Ending_Stage = 0, Ending_Split = 0;
+        
+        float Ending_Fade = 0.0f;
         
         #endregion
         

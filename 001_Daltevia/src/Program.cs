@@ -11,6 +11,8 @@ namespace Daltevia {
     static void Main(string[] args) {
       // The using block disposes the game once Run returns.
       using (Game1 game = new Game1()) {
+        // VirtualGamePad stands in for the Xbox 360 pad: it attaches a virtual pad driven by the keyboard.
+        game.Components.Add(new VirtualGamePad(game));
         game.Run();
       }
     }

@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
-namespace Fatal_Seduction
+namespace Daltevia
 {
     /// <summary>
     /// This is the main type for your game
@@ -294,7 +294,7 @@ namespace Fatal_Seduction
             if (Pause && !Guide_Paused)
             {
                 // Drawn last so the pause menu sits above every fade and ending picture.
-                spriteBatch.Draw(image_sdg_bar, new Vector2(640 - image_sdg_bar.Width / 2, 360 - image_sdg_bar.Height / 2), Color.White);
+                spriteBatch.Draw(image_mirovia_bar, new Vector2(640 - image_mirovia_bar.Width / 2, 360 - image_mirovia_bar.Height / 2), Color.White);
                 // "PAUSE" shows only while Pause_Counter is below 15, which makes it blink as the
                 // counter cycles.
                 if (Pause_Counter < 15)
