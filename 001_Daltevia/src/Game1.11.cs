@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Storage;
-using Microsoft.Xna.Framework.Xact;
 using System.Xml.Serialization;
 #endregion
 
@@ -117,8 +116,8 @@ namespace Daltevia
                     }
 
                     else if (Enemy.Hit_Counter > 0)
-                        spriteBatch.Draw(image_goblin[18], Enemy.Position + new Vector2(MyMath.GetRandomInteger(-1, 1), MyMath.GetRandomInteger(-1, 1)), null, Color.White, 0,
-                            new Vector2(image_goblin[18].Width / 2, image_goblin[18].Height), 1f, Enemy.Facing, 0f);
+                        spriteBatch.Draw(image_goblin[8], Enemy.Position + new Vector2(MyMath.GetRandomInteger(-1, 1), MyMath.GetRandomInteger(-1, 1)), null, Color.White, 0,
+                            new Vector2(image_goblin[8].Width / 2, image_goblin[8].Height), 1f, Enemy.Facing, 0f);
                     else
                     {
                         // Frame is compared with separate ifs, so at most one matches. A Frame
@@ -265,8 +264,8 @@ namespace Daltevia
                     }
 
                     else if (Enemy.Hit_Counter > 0)
-                        spriteBatch.Draw(image_head[8], Enemy.Position + new Vector2(MyMath.GetRandomInteger(-1, 1), MyMath.GetRandomInteger(-1, 1)), null, Color.White, 0,
-                            new Vector2(image_head[8].Width / 2, image_head[8].Height), 1f, Enemy.Facing, 0f);
+                        spriteBatch.Draw(image_head[18], Enemy.Position + new Vector2(MyMath.GetRandomInteger(-1, 1), MyMath.GetRandomInteger(-1, 1)), null, Color.White, 0,
+                            new Vector2(image_head[18].Width / 2, image_head[18].Height), 1f, Enemy.Facing, 0f);
                     else
                     {
                         // The head's walk cycle is 30, 31, 32, 31 over Frame 0 to 3.
@@ -342,8 +341,7 @@ namespace Daltevia
                         else if (Enemy.Action == action.Attack_Special_3)
                         {
                             // Attack_Special_3 plays 6 through 11 and back to 6 over Frame 0 to
-                            // 10. Image 8 is also the head's hit pose used when Hit_Counter is
-                            // above zero.
+                            // 10.
                             if (Enemy.Frame == 0)
                                 spriteBatch.Draw(image_head[6], Enemy.Position, null, Color.White, 0, new Vector2(image_head[6].Width / 2, image_head[6].Height), 1f, Enemy.Facing, 0f);
                             if (Enemy.Frame == 1)

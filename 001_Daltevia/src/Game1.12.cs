@@ -705,8 +705,8 @@ namespace Daltevia
                                     if (Girl.Life <= 0) Girl_Die(true);
                                     else
                                     {
-                                        if (Boss.Rush_Right) Girl_Hit(direction.From_Right);
-                                        else Girl_Hit(direction.From_Left);
+                                        if (Boss.Rush_Right) Girl_Hit(direction.From_Left);
+                                        else Girl_Hit(direction.From_Right);
                                         Splat_Choose_Random();
                                     }
                                 }
