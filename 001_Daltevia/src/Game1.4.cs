@@ -167,9 +167,21 @@ namespace Daltevia
       else if (Stage == 123) { if (!(VO.IsPlaying)) { Stage = 124; VO = MySoundBank.GetCue("126"); VO.Play(); Pic_Create(112); } }
       else if (Stage == 124) { if (!(VO.IsPlaying)) { Stage = 125; VO = MySoundBank.GetCue("127"); VO.Play(); Title_Stage = 0; Title_Fade = 0.0f; } }
       else if (Stage == 125) { if (Title_Stage == 0) { Title_Fade += 1.0f; if (Title_Fade >= 60.0f) { Title_Stage = 1; Title_Fade = 0.0f; } } else if (Title_Stage == 1) { Title_Fade += 1.0f; if (Title_Fade >= 180.0f) { Title_Stage = 2; Title_Fade = 0.0f; } } else { Title_Fade += 1.0f; if (Title_Fade >= 60.0f) { Stage = 126; VO = MySoundBank.GetCue("poem"); VO.Play(); Music.Stop(AudioStopOptions.Immediate); Music = MySoundBank.GetCue("music"); } } }
-      else if (Stage == 126) { if (!(VO.IsPlaying)) { Stage = 127; VO = MySoundBank.GetCue("doctor"); VO.Play(); } }
-      else if (Stage == 127) { if (!(VO.IsPlaying)) { Stage = 128; VO = MySoundBank.GetCue("nurse"); VO.Play(); } }
-      else if (Stage == 128) { if (!(VO.IsPlaying)) { FadeTo(state.Advisory); } }
+      else if (Stage == 126) { if (!(VO.IsPlaying)) { Stage = 127; Ending_Stage = 0; Ending_Fade = 0.0f; Ending_Split = MyMath.GetRandomInteger(0, 1); VO = MySoundBank.GetCue("doctor"); VO.Play(); } }
+      else if (Stage >= 127 && Stage <= 130)
+      {
+        // Each ending picture fades in over 60 ticks, holds for 180 (at 127 and 128 also until
+        // that stage's cue has ended) and fades out over 60. Then the next picture starts, and
+        // after the last one the game returns to the advisory screen.
+        Ending_Fade += 1.0f;
+        if (Ending_Stage == 0) { if (Ending_Fade >= 60.0f) { Ending_Stage = 1; Ending_Fade = 0.0f; } }
+        else if (Ending_Stage == 1) { if (Ending_Fade >= 180.0f && (Stage > 128 || !(VO.IsPlaying))) { Ending_Stage = 2; Ending_Fade = 0.0f; } }
+        else if (Ending_Fade >= 60.0f)
+        {
+          if (Stage == 130) FadeTo(state.Advisory);
+          else { Stage++; Ending_Stage = 0; Ending_Fade = 0.0f; if (Stage == 128) { VO = MySoundBank.GetCue("nurse"); VO.Play(); } }
+        }
+      }
     }
 
     /// <summary>
