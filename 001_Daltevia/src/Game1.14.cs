@@ -663,12 +663,9 @@ namespace Daltevia
             // body, and leaves one of the drops 36 to 48 behind her, as her own hits do on a
             // demon. The spray faces the way the blow travels, away from where she now faces.
             int first = 12 + 3 * MyMath.GetRandomInteger(0, 4);
+            SpriteEffects away = Girl.Facing == SpriteEffects.None ? SpriteEffects.FlipHorizontally : SpriteEffects.None;
 
-            if (Girl.Facing == SpriteEffects.None)
-                Splat.Add(new splat(new List<int> { first, first + 1, first + 2 }, new Vector2(Girl.Position.X, Girl.Position.Y - 80), 20, 20, false, SpriteEffects.FlipHorizontally));
-            else
-                Splat.Add(new splat(new List<int> { first, first + 1, first + 2 }, new Vector2(Girl.Position.X, Girl.Position.Y - 80), 20, 20, false, SpriteEffects.None));
-
+            Splat.Add(new splat(new List<int> { first, first + 1, first + 2 }, new Vector2(Girl.Position.X, Girl.Position.Y - 80), 20, 20, false, away));
             Splat.Add(new splat(new List<int> { MyMath.GetRandomInteger(36, 48) }, new Vector2(Girl.Position.X, Girl.Position.Y - 20), 20, 120, true, Girl.Facing));
         }
 
