@@ -35,6 +35,7 @@ namespace Daltevia.Tests
             }
             Assert.NotNull(run.Get<SpriteFont>("Font"));
             Assert.NotNull(run.Get<SpriteFont>("Font2"));
+            Assert.NotNull(run.Get<WaveBank>("MyWaveBank"));
             Assert.NotNull(run.Get<SoundBank>("MySoundBank"));
             Assert.NotNull(run.Get<AudioCategory>("Volume").Name);
             Assert.Equal(new[] { state.Load, state.Splash, state.Advisory }, seen);
