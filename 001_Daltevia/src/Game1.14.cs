@@ -698,22 +698,31 @@ namespace Daltevia
                     Blue_Fire[b].Boundry.Min = new Vector3(Blue_Fire[b].X - image_boss1[0].Width / 2 * Blue_Fire[b].Scale, 648 - image_boss1[0].Height * Blue_Fire[b].Scale, 0);
                     Blue_Fire[b].Boundry.Max = new Vector3(Blue_Fire[b].X + image_boss1[0].Width / 2 * Blue_Fire[b].Scale, 648, 0);
 
-                    if (Girl.Life > 0 && Girl.Hit_Counter == 0 && Blue_Fire[b].Boundry.Intersects(Girl.Boundry_Body))
-                    {
-                        Girl.Life -= Damage_Slut_Blue;
+                    Hazard_Hit(Blue_Fire[b].Boundry, Damage_Slut_Blue, Blue_Fire[b].X);
+                }
+            }
+        }
 
-                        if (Girl.Life <= 0)
-                            Girl_Die(true);
-                        else
-                        {
-                            if (Blue_Fire[b].X < Girl.Position.X)
-                                Girl_Hit(direction.From_Left);
-                            else
-                                Girl_Hit(direction.From_Right);
+        /// <summary>
+        /// A ground hazard standing at x hits the girl when its box meets her: she loses the
+        /// damage and is knocked away from it, or dies when her life runs out.
+        /// </summary>
+        void Hazard_Hit(BoundingBox boundry, float damage, float x)
+        {
+            if (Girl.Life > 0 && Girl.Hit_Counter == 0 && boundry.Intersects(Girl.Boundry_Body))
+            {
+                Girl.Life -= damage;
 
-                            Splat_Choose_Random();
-                        }
-                    }
+                if (Girl.Life <= 0)
+                    Girl_Die(true);
+                else
+                {
+                    if (x < Girl.Position.X)
+                        Girl_Hit(direction.From_Left);
+                    else
+                        Girl_Hit(direction.From_Right);
+
+                    Splat_Choose_Random();
                 }
             }
         }
@@ -779,27 +788,12 @@ namespace Daltevia
                     Pit[p].Boundry.Min = new Vector3(Pit[p].X - image.Width / 2, 648 - image.Height, 0);
                     Pit[p].Boundry.Max = new Vector3(Pit[p].X + image.Width / 2, 648, 0);
 
-                    if (Girl.Life > 0 && Girl.Hit_Counter == 0 && Pit[p].Boundry.Intersects(Girl.Boundry_Body))
-                    {
-                        if (Pit[p].Type == pit_type.Snake)
-                            Girl.Life -= Damage_Teacher_Snake;
-                        if (Pit[p].Type == pit_type.Hand)
-                            Girl.Life -= Damage_Cop_Hand;
-                        if (Pit[p].Type == pit_type.Spike)
-                            Girl.Life -= Damage_Skull_Pillar;
-
-                        if (Girl.Life <= 0)
-                            Girl_Die(true);
-                        else
-                        {
-                            if (Pit[p].X < Girl.Position.X)
-                                Girl_Hit(direction.From_Left);
-                            else
-                                Girl_Hit(direction.From_Right);
-
-                            Splat_Choose_Random();
-                        }
-                    }
+                    if (Pit[p].Type == pit_type.Snake)
+                        Hazard_Hit(Pit[p].Boundry, Damage_Teacher_Snake, Pit[p].X);
+                    if (Pit[p].Type == pit_type.Hand)
+                        Hazard_Hit(Pit[p].Boundry, Damage_Cop_Hand, Pit[p].X);
+                    if (Pit[p].Type == pit_type.Spike)
+                        Hazard_Hit(Pit[p].Boundry, Damage_Skull_Pillar, Pit[p].X);
                 }
             }
         }
