@@ -32,8 +32,10 @@ namespace Daltevia
                 }
                 else if (Fireball[f].Bullet == fireball_type.Laser)
                 {
-                    Fireball[f].Boundry_Square.Min = new Vector3(Fireball[f].Position.X - image_head_jump[0].Width / 2, Fireball[f].Position.Y - image_head_jump[0].Height / 2, 0);
-                    Fireball[f].Boundry_Square.Max = new Vector3(Fireball[f].Position.X + image_head_jump[0].Width / 2, Fireball[f].Position.Y + image_head_jump[0].Height / 2, 0);
+                    // The laser is drawn standing on Position (bottom-centre origin), so its box
+                    // spans the sprite's height above Position.
+                    Fireball[f].Boundry_Square.Min = new Vector3(Fireball[f].Position.X - image_head_jump[0].Width / 2, Fireball[f].Position.Y - image_head_jump[0].Height, 0);
+                    Fireball[f].Boundry_Square.Max = new Vector3(Fireball[f].Position.X + image_head_jump[0].Width / 2, Fireball[f].Position.Y, 0);
                 }
                 // A fireball or laser can only hit once it has grown almost to full size, and only
                 // while Hit_Counter is zero. A freshly spawned shot passes harmlessly over the

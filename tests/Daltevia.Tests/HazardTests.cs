@@ -35,6 +35,18 @@ namespace Daltevia.Tests
                 yield return () => run.Get<IList>(hazard.List).Count == 0;
                 Assert.Equal(life - run.Get<float>(hazard.Damage), run.Girl.Life, 4);
             }
+
+            // A laser shot hits where it is drawn, standing on its position: one just over her
+            // body flies past, one just reaching its foot hits.
+            int laser = run.Get<Texture2D[]>("image_head_jump")[0].Height;
+            foreach (var (bottom, hits) in new[] { (run.Girl.Position.Y - 133, false), (run.Girl.Position.Y - 27 + laser / 2, true) })
+            {
+                yield return () => run.Girl.Hit_Counter == 0 && run.Girl.Inertia == 0;
+                float life = run.Girl.Life;
+                run.Get<List<fireball>>("Fireball").Add(new fireball(fireball_type.Laser, new Vector2(run.Girl.Position.X - 200, bottom), 8f));
+                yield return () => run.Get<List<fireball>>("Fireball").Count == 0;
+                Assert.Equal(hits ? life - run.Get<float>("Damage_Goblin_Fireball") : life, run.Girl.Life, 4);
+            }
             Assert.NotEmpty(run.Get<List<splat>>("Splat"));
 
             // Bubble and star pits do no damage themselves: they end by letting their bullet go.
