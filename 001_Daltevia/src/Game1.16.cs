@@ -99,7 +99,7 @@ namespace Daltevia
                 // container name and the base of the file name.
                 IAsyncResult result = Storage_Device.BeginOpenContainer(File_Name, null, null);
                 result.AsyncWaitHandle.WaitOne();
-                StorageContainer container = Storage_Device.EndOpenContainer(result);
+                using StorageContainer container = Storage_Device.EndOpenContainer(result);
                 result.AsyncWaitHandle.Close();
 
                 string filename = File_Name + ".sav";
@@ -110,7 +110,8 @@ namespace Daltevia
                     container.DeleteFile(filename);
 
                 // SAVE
-                Stream stream = container.CreateFile(filename);
+                // Both are declared with using, so a throw below still closes them.
+                using Stream stream = container.CreateFile(filename);
                 XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
 
                 // Copies the live table into savegamedata just before it is written, so the file
@@ -122,7 +123,10 @@ namespace Daltevia
                 stream.Close();
                 container.Dispose();
             }
-            catch { }
+            catch
+            {
+                Error_Call((PlayerIndex)Primary_Pad, "Save Failed", "Your high scores could not be saved to your Storage Device", new List<string> { "Ok" }, MessageBoxIcon.Warning);
+            }
         }
 
         #endregion
@@ -139,13 +143,18 @@ namespace Daltevia
             {
                 if (!StorageDeviceSelected)
                 {
+                    // A new selector drops the device and container of any earlier load, so its
+                    // choice is taken and a failure is classified afresh.
+                    Storage_Device = null;
+                    Storage_Container = null;
+                    Container_Result = null;
                     Selector_Result = StorageDevice.BeginShowSelector((PlayerIndex)Primary_Pad, null, null);
                     StorageDeviceSelected = true;
                 }
                 else if (Selector_Result.IsCompleted)
                 {
-                    // Keeps a device chosen earlier. EndShowMessageBox-style end calls may be made
-                    // only once per async result, and this one is reached again after a reload.
+                    // Keeps the device already taken from this selector. EndShowMessageBox-style
+                    // end calls may be made only once per async result.
                     if (Storage_Device == null)
                         Storage_Device = StorageDevice.EndShowSelector(Selector_Result);
 
@@ -158,11 +167,12 @@ namespace Daltevia
 
                     // On first run an empty file is created, the table is filled with defaults,
                     // and a save is scheduled through the SaveGameRequested counter. The new
-                    // stream is never written to here.
+                    // stream is closed unwritten before the container is.
                     if (!Storage_Container.FileExists(filename))
                     {
                         // SAVE
                         Stream new_stream = Storage_Container.CreateFile(filename);
+                        new_stream.Close();
                         Create_Set();
                         SaveGameRequested = 30;
 
@@ -173,7 +183,7 @@ namespace Daltevia
                     }
 
                     // LOAD
-                    Stream stream = Storage_Container.OpenFile(filename, FileMode.Open);
+                    using Stream stream = Storage_Container.OpenFile(filename, FileMode.Open);
                     // The type must match the one used in SaveData, or the file cannot be read
                     // back.
                     XmlSerializer serializer = new XmlSerializer(typeof(Game1.SaveGameData));
@@ -202,6 +212,8 @@ namespace Daltevia
                 }
                 else
                 {
+                    // The container is still open after a failed read; release it for the next try.
+                    Storage_Container.Dispose();
                     Error_Call((PlayerIndex)Primary_Pad, "Save Corrupt", "Your SAVE file may have become corrupted.  Return to the Dashboard and delete " + File_Name + " from your Storage Device", new List<string> { "Ok" }, MessageBoxIcon.Warning);
                 }
 
