@@ -282,11 +282,10 @@ namespace Daltevia
 
 
             Pulse += .1f;
-            // Pulse is the phase of the sine that scales "PRESS START". The wrap limit is
-            // TwoPi*180/Pi, about 360, so it wraps after roughly 3600 frames. A 360 limit is not a
-            // multiple of 2π, so the text's scale jumps slightly at each wrap.
-            if (Pulse >= MathHelper.TwoPi * 180 / MathHelper.Pi)
-                Pulse -= MathHelper.TwoPi * 180 / MathHelper.Pi;
+            // Pulse is the phase of the sine that scales "PRESS START". It wraps at one full
+            // turn, 2π, so the text's scale pulses on without a jump.
+            if (Pulse >= MathHelper.TwoPi)
+                Pulse -= MathHelper.TwoPi;
 
         }
 
