@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using System;
-using xSprite = Microsoft.Xna.Framework.Graphics;
 
 namespace Daltevia
 {
@@ -31,7 +30,7 @@ namespace Daltevia
                     // Static chair
                     if (Boss.Action != action.Boss_Lead_In && Boss.Action != action.Boss_Intro)
                         spriteBatch.Draw(image_boss1[45], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss1[45].Width / 2, image_boss1[45].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss1[45].Width / 2, image_boss1[45].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Body
                     if (Boss.Action != action.Boss_Lead_In && Boss.Action != action.Boss_Intro && Boss.Action != action.Boss_Intro2)
@@ -53,7 +52,7 @@ namespace Daltevia
                         // Prop_Position is the point the prop stands on. Frames of different
                         // heights then stay on the same floor line.
                         spriteBatch.Draw(image_boss1[26], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss1[26].Width / 2, image_boss1[26].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss1[26].Width / 2, image_boss1[26].Height), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro)
                     {
@@ -62,20 +61,20 @@ namespace Daltevia
                         // same way Hit_Counter jitters the body.
                         if (Boss.Shake > 0)
                             spriteBatch.Draw(image_boss1[26 + Boss.Frame], Boss.Prop_Position + new Vector2(MyMath.GetRandomInteger(-2, 2), MyMath.GetRandomInteger(-2, 2)), null, Color.White, 0.0f,
-                                new Vector2(image_boss1[26 + Boss.Frame].Width / 2, image_boss1[26 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[26 + Boss.Frame].Width / 2, image_boss1[26 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
                         else
                             spriteBatch.Draw(image_boss1[26 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss1[26 + Boss.Frame].Width / 2, image_boss1[26 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[26 + Boss.Frame].Width / 2, image_boss1[26 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                         // From intro frame 16 onward the body appears on top of the prop, ready
                         // for the second intro stage.
                         if (Boss.Frame >= 16)
                             spriteBatch.Draw(image_boss1[46], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss1[46].Width / 2, image_boss1[46].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[46].Width / 2, image_boss1[46].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro2)
                         spriteBatch.Draw(image_boss1[46 + Boss.Frame], Boss.Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss1[46 + Boss.Frame].Width / 2, image_boss1[46 + Boss.Frame].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss1[46 + Boss.Frame].Width / 2, image_boss1[46 + Boss.Frame].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     else if (Boss.Action == action.Attack_Special)
                     {
                         // Eight sprites are spaced 45 degrees apart and turned by Warning_Rot.
@@ -85,7 +84,7 @@ namespace Daltevia
                         // and all share the origin of image 5.
                         for (int i = 0; i < 8; i++)
                             spriteBatch.Draw(image_boss1[MyMath.GetRandomInteger(5, 9)], Boss.Position + MyMath.GetVector(MathHelper.ToRadians(i * 45 + Boss.Warning_Rot)) * MathHelper.Lerp(100, 0, Boss.Warning / Boss.Warning_Max), null, Color.White, MathHelper.ToRadians(i * 45 + Boss.Warning_Rot),
-                                new Vector2(image_boss1[5].Width / 2, image_boss1[5].Height / 2), MathHelper.Lerp(1.0f, 0, Boss.Warning / Boss.Warning_Max), xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[5].Width / 2, image_boss1[5].Height / 2), MathHelper.Lerp(1.0f, 0, Boss.Warning / Boss.Warning_Max), SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Attack_Special_2)
                     {
@@ -95,10 +94,10 @@ namespace Daltevia
                         // 19. After that, frames 21-25 flicker at random.
                         if (Boss.Special_2_Counter < 120)
                             spriteBatch.Draw(image_boss1[(int)MathHelper.Lerp(16, 20, Boss.Special_2_Counter / 120f)], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss1[16].Width / 2, image_boss1[16].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[16].Width / 2, image_boss1[16].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                         else
                             spriteBatch.Draw(image_boss1[MyMath.GetRandomInteger(21, 25)], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss1[21].Width / 2, image_boss1[21].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[21].Width / 2, image_boss1[21].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Attack_Special_3)
                     {
@@ -107,10 +106,10 @@ namespace Daltevia
                         // with a rotation taken from MyMath.Lerp(0, 360).
                         if (Boss.Special_3_Counter < 120)
                             spriteBatch.Draw(image_boss1[54], Boss.Position, null, Color.White, MathHelper.ToRadians(Boss.Special_3_Counter),
-                                new Vector2(image_boss1[54].Width / 2, image_boss1[54].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[54].Width / 2, image_boss1[54].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                         else
                             spriteBatch.Draw(image_boss1[Boss.Frame], Boss.Position, null, Color.White, MathHelper.ToRadians(MyMath.Lerp(0f, 360f)),
-                                new Vector2(image_boss1[Boss.Frame].Width / 2, image_boss1[Boss.Frame].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss1[Boss.Frame].Width / 2, image_boss1[Boss.Frame].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
                 }
                 // Teacher
@@ -119,12 +118,12 @@ namespace Daltevia
                     // Static chair
                     if (Boss.Action != action.Boss_Lead_In && (Boss.Action != action.Boss_Intro || Boss.Frame >= 7))
                         spriteBatch.Draw(image_boss2[63], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss2[63].Width / 2, image_boss2[63].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss2[63].Width / 2, image_boss2[63].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Static hat
                     if (Boss.Action != action.Boss_Lead_In && Boss.Action != action.Boss_Intro)
                         spriteBatch.Draw(image_boss2[62], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss2[62].Width / 2, image_boss2[62].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss2[62].Width / 2, image_boss2[62].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Body
                     if (Boss.Action != action.Boss_Lead_In && Boss.Action != action.Boss_Intro && Boss.Action != action.Boss_Intro2)
@@ -144,7 +143,7 @@ namespace Daltevia
                     {
                         // Lead-in shows only the first intro image, anchored at the prop's base.
                         spriteBatch.Draw(image_boss2[29], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss2[29].Width / 2, image_boss2[29].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss2[29].Width / 2, image_boss2[29].Height), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro)
                     {
@@ -152,20 +151,20 @@ namespace Daltevia
                         // the loaded range. The chair above reappears from Frame 7 on.
                         if (Boss.Shake > 0)
                             spriteBatch.Draw(image_boss2[29 + Boss.Frame], Boss.Prop_Position + new Vector2(MyMath.GetRandomInteger(-2, 2), MyMath.GetRandomInteger(-2, 2)), null, Color.White, 0.0f,
-                                new Vector2(image_boss2[29 + Boss.Frame].Width / 2, image_boss2[29 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss2[29 + Boss.Frame].Width / 2, image_boss2[29 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
                         else
                             spriteBatch.Draw(image_boss2[29 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss2[29 + Boss.Frame].Width / 2, image_boss2[29 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss2[29 + Boss.Frame].Width / 2, image_boss2[29 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                         // From intro frame 30 onward the body sprite is added on top of the intro
                         // animation.
                         if (Boss.Frame >= 30)
                             spriteBatch.Draw(image_boss2[17], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss2[17].Width / 2, image_boss2[17].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss2[17].Width / 2, image_boss2[17].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro2)
                         spriteBatch.Draw(image_boss2[17 + Boss.Frame], Boss.Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss2[17 + Boss.Frame].Width / 2, image_boss2[17 + Boss.Frame].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss2[17 + Boss.Frame].Width / 2, image_boss2[17 + Boss.Frame].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                 }
 
                 // Cop
@@ -174,12 +173,12 @@ namespace Daltevia
                     // Static chair
                     if (Boss.Action != action.Boss_Lead_In && (Boss.Action != action.Boss_Intro || Boss.Frame > 16))
                         spriteBatch.Draw(image_boss3[29], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss3[29].Width / 2, image_boss3[29].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[29].Width / 2, image_boss3[29].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Static shield
                     if (Boss.Action != action.Boss_Lead_In && (Boss.Action != action.Boss_Intro || Boss.Frame >= 17))
                         spriteBatch.Draw(image_boss3[2], Boss.Prop_Position + new Vector2(-40, 0), null, Color.White, 0.0f,
-                            new Vector2(image_boss3[2].Width / 2, image_boss3[2].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[2].Width / 2, image_boss3[2].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Body
                     if (Boss.Action != action.Boss_Lead_In && Boss.Action != action.Boss_Intro && Boss.Action != action.Boss_Intro2)
@@ -199,7 +198,7 @@ namespace Daltevia
                         // Lead-in shows image 13 alone. The shield is drawn later as foreground,
                         // so it covers this sprite.
                         spriteBatch.Draw(image_boss3[13], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss3[13].Width / 2, image_boss3[13].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[13].Width / 2, image_boss3[13].Height), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro)
                     {
@@ -208,38 +207,38 @@ namespace Daltevia
                         // the foreground one only below 17.
                         if (Boss.Shake > 0)
                             spriteBatch.Draw(image_boss3[13 + Boss.Frame], Boss.Prop_Position + new Vector2(MyMath.GetRandomInteger(-2, 2), MyMath.GetRandomInteger(-2, 2)), null, Color.White, 0.0f,
-                                new Vector2(image_boss3[13 + Boss.Frame].Width / 2, image_boss3[13 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss3[13 + Boss.Frame].Width / 2, image_boss3[13 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
                         else
                             spriteBatch.Draw(image_boss3[13 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss3[13 + Boss.Frame].Width / 2, image_boss3[13 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss3[13 + Boss.Frame].Width / 2, image_boss3[13 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                         // From intro frame 22 onward the first body frame is drawn over the intro
                         // sprite.
                         if (Boss.Frame >= 22)
                             spriteBatch.Draw(image_boss3[0], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_boss3[0].Width / 2, image_boss3[0].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_boss3[0].Width / 2, image_boss3[0].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro2)
                         spriteBatch.Draw(image_boss3[Boss.Frame], Boss.Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss3[Boss.Frame].Width / 2, image_boss3[Boss.Frame].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[Boss.Frame].Width / 2, image_boss3[Boss.Frame].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Forground
                     if (Boss.Action == action.Boss_Lead_In || Boss.Action == action.Boss_Intro && Boss.Frame < 17)
                         spriteBatch.Draw(image_boss3[2], Boss.Prop_Position + new Vector2(-40, 0), null, Color.White, 0.0f,
-                            new Vector2(image_boss3[2].Width / 2, image_boss3[2].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[2].Width / 2, image_boss3[2].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // Once the intro is over, image 37 is drawn after the body, so it sits in
                     // front of it, anchored at the prop's base.
                     if (Boss.Action != action.Boss_Lead_In && Boss.Action != action.Boss_Intro)
                         spriteBatch.Draw(image_boss3[37], Boss.Prop_Position, null, Color.White, 0.0f,
-                            new Vector2(image_boss3[37].Width / 2, image_boss3[37].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[37].Width / 2, image_boss3[37].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // During the third special the shield sprite is drawn last, over everything
                     // else for this boss. It is centred on the body, scaled by Shield_Scale, and
                     // given a rotation from MyMath.Lerp(0, 360).
                     if (Boss.Action == action.Attack_Special_3)
                         spriteBatch.Draw(image_boss3[41], Boss.Position, null, Color.White, MathHelper.ToRadians(MyMath.Lerp(0f, 360f)),
-                            new Vector2(image_boss3[41].Width / 2, image_boss3[41].Height / 2), Boss.Shield_Scale, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_boss3[41].Width / 2, image_boss3[41].Height / 2), Boss.Shield_Scale, SpriteEffects.None, 0.0f);
                 }
 
                 // Ghost
@@ -264,7 +263,7 @@ namespace Daltevia
                         // The death effect sits 60 pixels above the centre and 10 pixels toward
                         // the facing side. The X offset is mirrored with Facing so the effect
                         // follows the flip. Its frame is 7 + Frame.
-                        if (Boss.Facing == xSprite.SpriteEffects.None)
+                        if (Boss.Facing == SpriteEffects.None)
                             spriteBatch.Draw(image_ghost[7 + Boss.Frame], Boss.Position + new Vector2(10, -60), null, Color.White, 0.0f,
                                 new Vector2(image_ghost[7].Width / 2, image_ghost[7].Height / 2), 1.0f, Boss.Facing, 0.0f);
                         else
@@ -293,7 +292,7 @@ namespace Daltevia
 
                     // States
                     if (Boss.Action == action.Boss_Lead_In)
-                        spriteBatch.Draw(image_skull[17], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[17].Width / 2, image_skull[17].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                        spriteBatch.Draw(image_skull[17], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[17].Width / 2, image_skull[17].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                     // The skull intro layers three sprites: the base prop up to Frame 22, an
                     // animated sprite centred half a base-height above the prop, and a
@@ -302,31 +301,31 @@ namespace Daltevia
                     {
                         // The base prop stays visible only through Frame 22 of the intro.
                         if (Boss.Frame <= 22)
-                            spriteBatch.Draw(image_skull[17], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[17].Width / 2, image_skull[17].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            spriteBatch.Draw(image_skull[17], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[17].Width / 2, image_skull[17].Height), 1.0f, SpriteEffects.None, 0.0f);
 
                         // The centre sits half the base image's height above Prop_Position, over
                         // the middle of the base sprite.
                         spriteBatch.Draw(image_skull[62 + Boss.Frame], new Vector2(Boss.Prop_Position.X, Boss.Prop_Position.Y - image_skull[17].Height / 2), null, Color.White, 0.0f,
-                            new Vector2(image_skull[62 + Boss.Frame].Width / 2, image_skull[62 + Boss.Frame].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_skull[62 + Boss.Frame].Width / 2, image_skull[62 + Boss.Frame].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
 
                         // The same 98 + Frame range carries on into the second intro stage below.
                         // The intro and second-intro frame counts together must stay inside the
                         // loaded images.
-                        spriteBatch.Draw(image_skull[98 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[98 + Boss.Frame].Width / 2, image_skull[98 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                        spriteBatch.Draw(image_skull[98 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[98 + Boss.Frame].Width / 2, image_skull[98 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Boss_Intro2)
-                        spriteBatch.Draw(image_skull[98 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[98 + Boss.Frame].Width / 2, image_skull[98 + Boss.Frame].Height), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                        spriteBatch.Draw(image_skull[98 + Boss.Frame], Boss.Prop_Position, null, Color.White, 0.0f, new Vector2(image_skull[98 + Boss.Frame].Width / 2, image_skull[98 + Boss.Frame].Height), 1.0f, SpriteEffects.None, 0.0f);
                     else if (Boss.Action == action.Attack_Special)
                     {
                         // The first special draws the head and then the arms over it. The arms run
                         // from 48 back toward 41 as Warning grows. Halfway gives 44.5, which the
                         // cast truncates to 44.
                         spriteBatch.Draw(image_skull[97], Boss.Position, null, Color.White, 0.0f,
-                            new Vector2(image_skull[97].Width / 2, image_skull[97].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_skull[97].Width / 2, image_skull[97].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
 
                         // Arms
                         spriteBatch.Draw(image_skull[(int)MathHelper.Lerp(48, 41, Boss.Warning / Boss.Warning_Max)], Boss.Position, null, Color.White, 0.0f,
-                            new Vector2(image_skull[41].Width / 2, image_skull[41].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_skull[41].Width / 2, image_skull[41].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
                     else if (Boss.Action == action.Attack_Special_2)
                     {
@@ -337,35 +336,35 @@ namespace Daltevia
                             // Both sprites flip when rushing left, so the arm offset changes sign
                             // with them.
                             spriteBatch.Draw(image_skull[95], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_skull[95].Width / 2, image_skull[95].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                new Vector2(image_skull[95].Width / 2, image_skull[95].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
 
                             // Bull skull arm
                             spriteBatch.Draw(image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)], new Vector2(Boss.Position.X - 100, Boss.Position.Y), null, Color.White, 0.0f,
                                 new Vector2(image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)].Width / 2,
-                                image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                                image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                         }
                         else
                         {
                             // Mirror of the branch above: the images are flipped and the arm sits
                             // 100 pixels to the right.
                             spriteBatch.Draw(image_skull[95], Boss.Position, null, Color.White, 0.0f,
-                                new Vector2(image_skull[95].Width / 2, image_skull[95].Height / 2), 1.0f, xSprite.SpriteEffects.FlipHorizontally, 0.0f);
+                                new Vector2(image_skull[95].Width / 2, image_skull[95].Height / 2), 1.0f, SpriteEffects.FlipHorizontally, 0.0f);
 
                             // Bull skull arm
                             spriteBatch.Draw(image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)], new Vector2(Boss.Position.X + 100, Boss.Position.Y), null, Color.White, 0.0f,
                                 new Vector2(image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)].Width / 2,
-                                image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)].Height / 2), 1.0f, xSprite.SpriteEffects.FlipHorizontally, 0.0f);
+                                image_skull[(int)MathHelper.Lerp(94, 87, Boss.Warning / Boss.Warning_Max)].Height / 2), 1.0f, SpriteEffects.FlipHorizontally, 0.0f);
                         }
                     }
                     else if (Boss.Action == action.Attack_Special_3)
                     {
                         // Head
-                        spriteBatch.Draw(image_skull[97], Boss.Position, null, Color.White, 0.0f, new Vector2(image_skull[97].Width / 2, image_skull[97].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                        spriteBatch.Draw(image_skull[97], Boss.Position, null, Color.White, 0.0f, new Vector2(image_skull[97].Width / 2, image_skull[97].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
 
                         // Beard
                         spriteBatch.Draw(image_skull[(int)MathHelper.Lerp(16, 8, Boss.Warning / Boss.Warning_Max)], new Vector2(Boss.Position.X, Boss.Position.Y + 55), null, Color.White, 0.0f,
                             new Vector2(image_skull[(int)MathHelper.Lerp(16, 8, Boss.Warning / Boss.Warning_Max)].Width / 2, image_skull[(int)MathHelper.Lerp(16, 8, Boss.Warning / Boss.Warning_Max)].Height / 2),
-                            1.0f, xSprite.SpriteEffects.FlipHorizontally, 0.0f);
+                            1.0f, SpriteEffects.FlipHorizontally, 0.0f);
 
                         // The pentagram is drawn only once the warning has run down to exactly
                         // zero.
@@ -377,22 +376,22 @@ namespace Daltevia
                             if (Boss.Pent_Counter > 0)
                                 spriteBatch.Draw(image_skull[(int)MathHelper.Lerp(6, 0, Boss.Pent_Counter / Boss.Pent_Counter_Max)], Boss.Pent_Position, null, Color.White, 0.0f,
                                     new Vector2(image_skull[(int)MathHelper.Lerp(6, 0, Boss.Pent_Counter / Boss.Pent_Counter_Max)].Width / 2, image_skull[(int)MathHelper.Lerp(6, 0, Boss.Pent_Counter / Boss.Pent_Counter_Max)].Height / 2),
-                                    1.0f, xSprite.SpriteEffects.FlipHorizontally, 0.0f);
+                                    1.0f, SpriteEffects.FlipHorizontally, 0.0f);
                             else
                                 spriteBatch.Draw(image_skull[(int)MathHelper.Lerp(6, 0, Boss.Pent_Counter / Boss.Pent_Counter_Max)], Boss.Pent_Position + new Vector2(MyMath.GetRandomInteger(-5, 5), MyMath.GetRandomInteger(-5, 5)), null, Color.White, 0.0f,
                                     new Vector2(image_skull[(int)MathHelper.Lerp(6, 0, Boss.Pent_Counter / Boss.Pent_Counter_Max)].Width / 2, image_skull[(int)MathHelper.Lerp(6, 0, Boss.Pent_Counter / Boss.Pent_Counter_Max)].Height / 2),
-                                    1.0f, xSprite.SpriteEffects.FlipHorizontally, 0.0f);
+                                    1.0f, SpriteEffects.FlipHorizontally, 0.0f);
                         }
                     }
                     else if (Boss.Action == action.Attack_Special_4)
                     {
                         // Head
-                        spriteBatch.Draw(image_skull[97], Boss.Position, null, Color.White, 0.0f, new Vector2(image_skull[97].Width / 2, image_skull[97].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                        spriteBatch.Draw(image_skull[97], Boss.Position, null, Color.White, 0.0f, new Vector2(image_skull[97].Width / 2, image_skull[97].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
 
                         // The index is random every frame, so this sprite flickers among 57-61
                         // just above the head.
                         spriteBatch.Draw(image_skull[MyMath.GetRandomInteger(57, 61)], new Vector2(Boss.Position.X, Boss.Position.Y - 40), null, Color.White, 0.0f,
-                            new Vector2(image_skull[MyMath.GetRandomInteger(57, 61)].Width / 2, image_skull[MyMath.GetRandomInteger(57, 61)].Height / 2), 1.0f, xSprite.SpriteEffects.None, 0.0f);
+                            new Vector2(image_skull[MyMath.GetRandomInteger(57, 61)].Width / 2, image_skull[MyMath.GetRandomInteger(57, 61)].Height / 2), 1.0f, SpriteEffects.None, 0.0f);
                     }
 
                     // Same 21-frame fade as the ghost: the head fades out while the death effect
@@ -403,7 +402,7 @@ namespace Daltevia
 
                         // The effect sits 52 pixels toward the facing side and 95 pixels above the
                         // centre, and the X offset is mirrored with Facing.
-                        if (Boss.Facing == xSprite.SpriteEffects.None)
+                        if (Boss.Facing == SpriteEffects.None)
                             spriteBatch.Draw(image_skull[18 + Boss.Frame], Boss.Position + new Vector2(52, -95), null, Color.White, 0.0f, new Vector2(image_skull[18].Width / 2, image_skull[18].Height / 2), 1.0f, Boss.Facing, 0.0f);
                         else
                             spriteBatch.Draw(image_skull[18 + Boss.Frame], Boss.Position + new Vector2(-52, -95), null, Color.White, 0.0f, new Vector2(image_skull[18].Width / 2, image_skull[18].Height / 2), 1.0f, Boss.Facing, 0.0f);
