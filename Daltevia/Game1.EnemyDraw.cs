@@ -206,7 +206,7 @@ namespace Daltevia
                 }
                 #endregion
 
-                #region 头部Draw
+                #region Head Draw
                 // This block uses the same state priority as the goblin block, but with the head's
                 // own image indices.
                 if (Enemy.Demon == demon.Head)
