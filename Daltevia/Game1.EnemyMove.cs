@@ -65,7 +65,7 @@ namespace Daltevia
                                         // Puts the splat on the floor under the boss. Y is 648
                                         // plus half the height of blood image 35, minus 15. The
                                         // integer division truncates before the cast to float.
-                                        Splat.Add(new splat(new List<int> {27, 28, 29, 30, 31, 32, 33, 34, 35}, new Vector2(Enemy.Position.X, (float)(648 + image_blood[35].Height / 2 - 15)), 10, 120f, true, Enemy.Facing));
+                                        Splat.Add(new splat(new List<int> {27, 28, 29, 30, 31, 32, 33, 34, 35}, new Vector2(Enemy.Position.X, 648 + image_blood[35].Height / 2 - 15), 10, 120f, true, Enemy.Facing));
                                     }
                                 }
                             }
@@ -533,7 +533,7 @@ namespace Daltevia
                                         Enemy.Frame = 5;
                                         Enemy.Delay = 0;
                                         Enemy.Death_Stage = 1;
-                                        Splat.Add(new splat(new List<int> { 27, 28, 29, 30, 31, 32, 33, 34, 35 }, new Vector2(Enemy.Position.X, (float)(648 + image_blood[35].Height / 2 - 15)), 10, 120f, true, Enemy.Facing));
+                                        Splat.Add(new splat(new List<int> { 27, 28, 29, 30, 31, 32, 33, 34, 35 }, new Vector2(Enemy.Position.X, 648 + image_blood[35].Height / 2 - 15), 10, 120f, true, Enemy.Facing));
                                     }
                                 }
                             }

@@ -47,7 +47,6 @@ namespace Daltevia
                 if (!Error.Requested && Error.Result.IsCompleted)
                 {
                     int? chosen = null;
-                    chosen = null;
 
                     if (Error.Title == "WARNING")
                     {

@@ -104,8 +104,8 @@ namespace Daltevia {
 				Pic[i].Num == 28 || Pic[i].Num == 29 || Pic[i].Num == 30 || Pic[i].Num == 34 || Pic[i].Num == 36 || Pic[i].Num == 47 || Pic[i].Num == 48 || Pic[i].Num == 53 ||
 				Pic[i].Num == 62 || Pic[i].Num == 64 || Pic[i].Num == 65 || Pic[i].Num == 72 || Pic[i].Num == 74 || Pic[i].Num == 83 || Pic[i].Num == 87 || Pic[i].Num == 88 ||
 				Pic[i].Num == 89 || Pic[i].Num == 108)
-				spriteBatch.Draw(image_pics[Pic[i].Num], Pic[i].Position, null, Color.White * MathHelper.Lerp(1, 0, (float)Pic[i].Fade / (float)Pic[i].Fade_Max), MathHelper.ToRadians(Pic[i].Rotation), new Vector2(image_pics[Pic[i].Num].Width / 2, image_pics[Pic[i].Num].Height / 2), 1.0f, SpriteEffects.None, 0);
-				else spriteBatch.Draw(image_pics[Pic[i].Num], Pic[i].Position, null, Color.White * MathHelper.Lerp(1, 0, (float)Pic[i].Fade / (float)Pic[i].Fade_Max), 0, new Vector2(image_pics[Pic[i].Num].Width / 2, image_pics[Pic[i].Num].Height / 2), 1.0f, SpriteEffects.None, 0);
+				spriteBatch.Draw(image_pics[Pic[i].Num], Pic[i].Position, null, Color.White * MathHelper.Lerp(1, 0, Pic[i].Fade / Pic[i].Fade_Max), MathHelper.ToRadians(Pic[i].Rotation), new Vector2(image_pics[Pic[i].Num].Width / 2, image_pics[Pic[i].Num].Height / 2), 1.0f, SpriteEffects.None, 0);
+				else spriteBatch.Draw(image_pics[Pic[i].Num], Pic[i].Position, null, Color.White * MathHelper.Lerp(1, 0, Pic[i].Fade / Pic[i].Fade_Max), 0, new Vector2(image_pics[Pic[i].Num].Width / 2, image_pics[Pic[i].Num].Height / 2), 1.0f, SpriteEffects.None, 0);
 			}
 		}
 
@@ -409,7 +409,7 @@ namespace Daltevia {
 
 				if(i == Menu_Selection) {
 					// The pointer sways sideways with the sine of Pulse.
-					spriteBatch.Draw(image_menu_pointer, new Vector2(x - image_menu_pointer.Width - 5 + (float)Math.Sin((double)Pulse), i * y + y2 - image_menu_pointer.Height / 2), Color.White);
+					spriteBatch.Draw(image_menu_pointer, new Vector2(x - image_menu_pointer.Width - 5 + (float)Math.Sin(Pulse), i * y + y2 - image_menu_pointer.Height / 2), Color.White);
 				}
 			}
 		}
