@@ -49,8 +49,8 @@ namespace Daltevia
             // This Begin/End pair draws nothing.
             spriteBatch.End();
             // The trail is copied into a second target because renderTarget is cleared at the
-            // start of the next frame. Line 32 reads last frame's result from image_erase_layer_2
-            // instead.
+            // start of the next frame. The first draw of this method reads last frame's result
+            // from image_erase_layer_2 instead.
             GraphicsDevice.SetRenderTarget(renderTarget_2);
             GraphicsDevice.Clear(Color.Transparent);
 
@@ -60,8 +60,8 @@ namespace Daltevia
             spriteBatch.End();
 
             GraphicsDevice.SetRenderTarget(null);
-            // Like line 39, this holds a reference to renderTarget_2, which is drawn from at line
-            // 32 on the next frame.
+            // Like image_erase_layer above, this holds a reference to renderTarget_2, which the
+            // first draw of this method reads on the next frame.
             image_erase_layer_2 = renderTarget_2;
 
             ////draw to working frame-------------------------------------------------
